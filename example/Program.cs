@@ -12,7 +12,7 @@ public static class ResultsScene
 		"Busman", "appstore", "googleplay", "BG", "completetext", "title", "nextlevel", "home", "mgames", "retry",
 		"fb", "innerbox", "lvltext", "leveltext", "lBorad", "google", "Achievements", "1star", "2star", "3star"
 	};
-	public static readonly string[] rightButtons = { "home", "retry", "mgames", "nextlevel" };
+	static readonly string[] rightButtons = { "home", "retry", "mgames", "nextlevel" };
 
 	// Opens the scene with every object below the screen, then runs Start and one OnGUI.
 	public static Levelcomplete Open (int level, float seconds)
