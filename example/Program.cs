@@ -1,5 +1,5 @@
 // The start: plays the engine's part for the results scene over the stand-ins in stubs/, and no more.
-// dotnet run --project example -- LEVEL SECONDS [X,Y ...]
+// dotnet run --project example -- LEVEL SECONDS [X,Y[,FRAMES] ...]
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -28,13 +28,16 @@ public static class ResultsScene
 		return screen;
 	}
 
-	// A press at screen pixels x, y for one frame; a load of the Loading scene runs its script.
-	public static void Press (Levelcomplete screen, float x, float y)
+	// A press at screen pixels x, y held for some frames; a load of the Loading scene then runs its script.
+	public static void Press (Levelcomplete screen, float x, float y, int frames)
 	{
 		Input.mousePosition = new Vector3 (x, y, 0);
 		Input.mouseHeld = true;
-		screen.SendMessage ("Update");
-		Input.mouseHeld = false;
+		for (int frame = 0; frame < frames; frame++) {
+			Input.mouseDown = frame == 0;
+			screen.SendMessage ("Update");
+		}
+		Input.mouseHeld = Input.mouseDown = false;
 		Console.WriteLine ("press " + x + "," + y + ": scene " + Application.loadedLevelName + ", levelName " + Loading.levelName);
 		if (Application.loadedLevelName == "Loading") {
 			new Loading ().SendMessage ("Start");
@@ -49,7 +52,7 @@ public static class ResultsScene
 			Console.WriteLine (name + " " + GameObject.Find (name).guiTexture.GetScreenRect ());
 		for (int i = 2; i < args.Length; i++) {
 			string[] point = args[i].Split (',');
-			Press (screen, float.Parse (point[0], CultureInfo.InvariantCulture), float.Parse (point[1], CultureInfo.InvariantCulture));
+			Press (screen, float.Parse (point[0], CultureInfo.InvariantCulture), float.Parse (point[1], CultureInfo.InvariantCulture), point.Length > 2 ? int.Parse (point[2]) : 1);
 		}
 	}
 }

@@ -290,9 +290,9 @@ public class Levelcomplete : MonoBehaviour
 
 	void Update ()
 	{
-	    // GetMouseButton is true on every frame the button is held, so a held press on a button
-	    // calls the scene load once per frame until the scene changes.
-	    if(Input.GetMouseButton(0))
+	    // GetMouseButtonDown is true only on the frame the press begins, so a held press on a
+	    // button calls the scene load once.
+	    if(Input.GetMouseButtonDown(0))
 	        MovementControl(Input.mousePosition);
 	    
 	    

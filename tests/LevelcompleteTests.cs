@@ -13,10 +13,10 @@ public class LevelcompleteTests
 		return GameObject.Find (name).transform.position.y;
 	}
 
-	static void Press (Levelcomplete screen, string button)
+	static void Press (Levelcomplete screen, string button, int frames = 1)
 	{
 		Rect rect = GameObject.Find (button).guiTexture.GetScreenRect ();
-		ResultsScene.Press (screen, rect.x + rect.width / 2, rect.y + rect.height / 2);
+		ResultsScene.Press (screen, rect.x + rect.width / 2, rect.y + rect.height / 2, frames);
 	}
 
 	[Theory]
@@ -105,12 +105,15 @@ public class LevelcompleteTests
 		Press (ResultsScene.Open (4, 45), "nextlevel");
 		Assert.Equal ("Level5", Loading.levelName);
 		Assert.Equal ("Level5", Application.loadedLevelName);
+		// A press held over frames before the scene changes still loads the level after.
+		Press (ResultsScene.Open (4, 45), "nextlevel", 3);
+		Assert.Equal ("Level5", Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void PressOutsideEveryButtonLoadsNothing ()
 	{
-		ResultsScene.Press (ResultsScene.Open (4, 45), 400, 400);
+		ResultsScene.Press (ResultsScene.Open (4, 45), 400, 400, 1);
 		Assert.Equal (ResultsScene.sceneName, Application.loadedLevelName);
 	}
 }
