@@ -32,12 +32,11 @@ public static class ResultsScene
 	public static void Press (Levelcomplete screen, float x, float y, int frames)
 	{
 		Input.mousePosition = new Vector3 (x, y, 0);
-		Input.mouseHeld = true;
 		for (int frame = 0; frame < frames; frame++) {
 			Input.mouseDown = frame == 0;
 			screen.SendMessage ("Update");
 		}
-		Input.mouseHeld = Input.mouseDown = false;
+		Input.mouseDown = false;
 		Console.WriteLine ("press " + x + "," + y + ": scene " + Application.loadedLevelName + ", levelName " + Loading.levelName);
 		if (Application.loadedLevelName == "Loading") {
 			new Loading ().SendMessage ("Start");

@@ -157,14 +157,8 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Vector3 mousePosition;
-		public static bool mouseHeld;
 		// True only on the frame the press began.
 		public static bool mouseDown;
-
-		public static bool GetMouseButton (int button)
-		{
-			return button == 0 && mouseHeld;
-		}
 
 		public static bool GetMouseButtonDown (int button)
 		{
