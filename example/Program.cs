@@ -28,7 +28,7 @@ public static class ResultsScene
 		return screen;
 	}
 
-	// A press at screen pixels x, y held for some frames; a load of the Loading scene then runs its script.
+	// A press at screen pixels x, y held for some frames; a load of Loading then runs its script.
 	public static void Press (Levelcomplete screen, float x, float y, int frames)
 	{
 		Input.mousePosition = new Vector3 (x, y, 0);
