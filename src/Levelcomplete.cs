@@ -54,7 +54,7 @@ public class Levelcomplete : MonoBehaviour
 	bool mgamesclicked;
 
 	private Vector3 _titlePos = new Vector3 (0.12f,0.79f, 1);
-	private Vector3 _lvlconboxpos = new Vector3 (0.01f, 0.079f, 1);
+	private Vector3 _lvlcomboxpos = new Vector3 (0.01f, 0.079f, 1);
 	private Vector3 _homepos = new Vector3 (0.84f,0.68f, 1);
 	private Vector3 _retrypos = new Vector3 (0.84f,0.52f, 1);
 	private Vector3 _mgamespos = new Vector3 (0.84f, 0.36f, 1);
@@ -165,7 +165,7 @@ public class Levelcomplete : MonoBehaviour
 	        // the scene.
 	        iTween.MoveTo(title.gameObject,iTween.Hash("y",_titlePos.y,"time",1,"delay",0,"easetype","easeOutElastic"));
         
-	        iTween.MoveTo(lvlcombox.gameObject,iTween.Hash("y",_lvlconboxpos.y,"time",0.5,"delay",1,"easetype","easeOutQuint"));
+	        iTween.MoveTo(lvlcombox.gameObject,iTween.Hash("y",_lvlcomboxpos.y,"time",0.5,"delay",1,"easetype","easeOutQuint"));
          
 	        iTween.MoveTo(home.gameObject,iTween.Hash("y",_homepos.y,"time",0.5,"delay",1,"easetype","easeOutQuint"));
 	        iTween.MoveTo(retry.gameObject,iTween.Hash("y",_retrypos.y,"time",0.75,"delay",1,"easetype","easeOutQuint"));
