@@ -153,7 +153,7 @@ namespace UnityEngine
 		public static float time { get { return (float)(DateTime.Now - Process.GetCurrentProcess ().StartTime).TotalSeconds; } }
 	}
 
-	// The host sets where the pointer is and whether button 0 is held.
+	// The host sets where the pointer is and whether a press of button 0 began this frame.
 	public static class Input
 	{
 		public static Vector3 mousePosition;
